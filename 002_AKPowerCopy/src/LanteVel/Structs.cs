@@ -1,0 +1,63 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.InteropServices;
+
+namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
+{
+    #region Interop Structs
+
+    /// <summary>
+    /// The CMINVOKECOMMANDINFO structure contains information needed
+    /// by IContextMenu::InvokeCommand to invoke a shortcut menu command.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    internal struct CMINVOKECOMMANDINFO
+    {
+        internal int cbSize;
+        internal int fMask;
+        internal IntPtr hWnd;
+
+        [MarshalAs(UnmanagedType.LPStr)]
+        internal string lpVerb;
+        [MarshalAs(UnmanagedType.LPStr)]
+        internal string lpParameters;
+        [MarshalAs(UnmanagedType.LPStr)]
+        internal string lpDirectory;
+
+        internal int nShow;
+        internal int dwHotKey;
+        internal IntPtr hIcon;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct STRRET
+    {
+        public uint uType;
+        public IntPtr pOleStr;
+        public IntPtr pStrOffset;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct POINT
+    {
+        public POINT(int x, int y) { this.X = x; this.Y = y; }
+
+        public int X;
+        public int Y;
+    }
+
+    [SuppressMessage("Microsoft.StyleCop.CSharp.NamingRules", "SA1306:FieldNamesMustBeginWithLowerCaseLetter", Justification = "This is a default Windows interface.")]
+    [SuppressMessage("Microsoft.StyleCop.CSharp.NamingRules", "SA1307:AccessibleFieldsMustBeginWithUpperCaseLetter", Justification = "This is a default Windows interface.")]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    internal struct RECT
+    {
+        public RECT(int left, int top, int right, int bottom) { this.left = left; this.top = top; this.right = right; this.bottom = bottom; }
+
+        public int left;
+        public int top;
+        public int right;
+        public int bottom;
+    }
+
+    #endregion Interop Structs
+}
