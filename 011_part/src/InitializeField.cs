@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using Calletro.Valleno.DLL.AK_AllSetting;
 using Calletro.Valleno.DLL;
-using AK_Array;
 
 namespace Calletro.Valleno.DLL {
 
@@ -144,7 +143,7 @@ namespace Calletro.Valleno.DLL {
             set {
                 ca_Arithmetic = value;
 
-                ca_Important = AK_Array.AK_Array.Append(ca_Decimal, ca_Arithmetic, new char[] { C_LeftParentheses, C_RightParentheses });
+                ca_Important = AK_Array.Append(ca_Decimal, ca_Arithmetic, new char[] { C_LeftParentheses, C_RightParentheses });
             }
         }
 
@@ -190,7 +189,7 @@ namespace Calletro.Valleno.DLL {
 
             typeElementMarks = new char[] { C_Subtraction };
 
-            ca_Important = AK_Array.AK_Array.Append(ca_Decimal, CA_Arithmetic, new char[] { C_LeftParentheses, C_RightParentheses });
+            ca_Important = AK_Array.Append(ca_Decimal, CA_Arithmetic, new char[] { C_LeftParentheses, C_RightParentheses });
 
 
             parenthesesColor = new Color[] { Color.Blue, Color.Red, Color.SeaGreen, Color.Fuchsia };
@@ -204,7 +203,7 @@ namespace Calletro.Valleno.DLL {
             char[] ca_Arithmetic = new char[0];
 
             foreach (Advanced_Property.OperatorPrecedenceDetails operatorPrecedenceDetail in operatorPrecedenceDetails)
-                ca_Arithmetic = AK_Array.AK_Array.Append(ca_Arithmetic, operatorPrecedenceDetail.OperatorMark);
+                ca_Arithmetic = AK_Array.Append(ca_Arithmetic, operatorPrecedenceDetail.OperatorMark);
 
             return ca_Arithmetic;
 

@@ -6,29 +6,6 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
 {
     #region Interop Structs
 
-    /// <summary>
-    /// The CMINVOKECOMMANDINFO structure contains information needed
-    /// by IContextMenu::InvokeCommand to invoke a shortcut menu command.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
-    internal struct CMINVOKECOMMANDINFO
-    {
-        internal int cbSize;
-        internal int fMask;
-        internal IntPtr hWnd;
-
-        [MarshalAs(UnmanagedType.LPStr)]
-        internal string lpVerb;
-        [MarshalAs(UnmanagedType.LPStr)]
-        internal string lpParameters;
-        [MarshalAs(UnmanagedType.LPStr)]
-        internal string lpDirectory;
-
-        internal int nShow;
-        internal int dwHotKey;
-        internal IntPtr hIcon;
-    }
-
     [StructLayout(LayoutKind.Sequential)]
     internal struct STRRET
     {
