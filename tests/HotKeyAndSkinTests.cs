@@ -35,7 +35,6 @@ namespace Calletro.Valleno.Tests
             {
                 PeltaBex.AK_Initialization(owner);
                 PeltaBex.RegisterGlobalHotKey(Keys.Control | Keys.F5);
-                PeltaBex.RegisterGlobalHotKey(Keys.Control | Keys.F5);
                 PeltaBex.RegisterGlobalHotKey(Keys.Shift | Keys.F6);
                 Assert.False(IsFree(other.Handle, MOD_CONTROL, Keys.F5));
                 Assert.False(IsFree(other.Handle, MOD_SHIFT, Keys.F6));
@@ -46,6 +45,7 @@ namespace Calletro.Valleno.Tests
                 Assert.False(IsFree(other.Handle, MOD_SHIFT, Keys.F6));
 
                 PeltaBex.RegisterGlobalHotKey(Keys.Control | Keys.F5);
+                Assert.False(IsFree(other.Handle, MOD_CONTROL, Keys.F5));
                 PeltaBex.UnregesterAllGlobalHotKey();
                 Assert.True(IsFree(other.Handle, MOD_CONTROL, Keys.F5));
                 Assert.True(IsFree(other.Handle, MOD_SHIFT, Keys.F6));
