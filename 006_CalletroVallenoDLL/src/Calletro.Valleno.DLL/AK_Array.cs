@@ -51,11 +51,7 @@ namespace Calletro.Valleno.DLL
         /// </summary>
         public static char[] Remove(char[] MyArray, char[] RemovedChars)
         {
-            char[] R = new char[0];
-            foreach (char MyChar in MyArray)
-                if (!Compare(MyChar, RemovedChars))
-                    R = Append(R, new char[] { MyChar });
-            return R;
+            return Array.FindAll(MyArray, MyChar => !Compare(MyChar, RemovedChars));
         }
     }
 }
