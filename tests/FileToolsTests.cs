@@ -33,8 +33,9 @@ namespace Calletro.Valleno.Tests
 
         static string[] Files(ArrayList ofPattern) => ofPattern.Cast<string[]>().SelectMany(f => f).OrderBy(f => f).ToArray();
 
-        ArrayList Run(Action<AdvancedDirectory> start, AdvancedDirectory directory, out int increases)
+        ArrayList Run(Action<AdvancedDirectory> start, out int increases)
         {
+            AdvancedDirectory directory = new AdvancedDirectory();
             ArrayList result = null;
             int raised = 0;
             ManualResetEvent done = new ManualResetEvent(false);
@@ -47,7 +48,7 @@ namespace Calletro.Valleno.Tests
         }
 
         ArrayList Search(string path, out int increases) =>
-            Run(d => d.BeginSearch(path, patterns, ThreadPriority.Normal), new AdvancedDirectory(), out increases);
+            Run(d => d.BeginSearch(path, patterns, ThreadPriority.Normal), out increases);
 
         [Fact]
         public void SearchFindsEachPatternAtEveryLevel()
@@ -66,7 +67,7 @@ namespace Calletro.Valleno.Tests
         [Fact]
         public void DeleteFilesDeletesTheMatchingFilesOnly()
         {
-            Run(d => d.DeleteFiles(root, new ArrayList { "*.log" }), new AdvancedDirectory(), out int increases);
+            Run(d => d.DeleteFiles(root, new ArrayList { "*.log" }), out int increases);
             Assert.False(File.Exists(P("b.log")));
             Assert.False(File.Exists(P("sub/deep/f.log")));
             Assert.True(File.Exists(P("a.txt")));
