@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -80,6 +81,20 @@ namespace Calletro.Valleno.Tests
             Assert.Equal("(2+3)*4", review.TextReview("(2+3)4"));
             Assert.Equal("(2+3", review.TextReview("(2+3"));
             Assert.Equal("Expect )", review.ExpectedMessage);
+
+            using (Timer dismiss = new Timer { Interval = 100 })
+            {
+                HashSet<Form> boxes = new HashSet<Form>();
+                dismiss.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        if (boxes.Add(box)) box.DialogResult = DialogResult.OK;
+                };
+                dismiss.Start();
+                Assert.Equal("(1+2)*3", review.TextReview("(1+2))*3"));
+                Assert.Single(boxes);
+            }
+            Assert.Equal("", review.ExpectedMessage);
         }
 
         [Fact]

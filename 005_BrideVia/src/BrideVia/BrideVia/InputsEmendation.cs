@@ -111,7 +111,7 @@ namespace Calletro.Valleno.DLL
             {
                 if (Text[I] == c_LeftParentheses) Left++;
                 if (Text[I] == c_RightParentheses) Right++;
-                if (Left < Right) MessageBox.Show("Sentex Error:- you Close Parentheses before you open it!!");
+                if (Left < Right) { MessageBox.Show("Sentex Error:- you Close Parentheses before you open it!!"); Right--; }
                 else Textreturned += Text[I];
             }
 
