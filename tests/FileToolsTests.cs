@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -33,32 +34,32 @@ namespace Calletro.Valleno.Tests
 
         static string[] Files(ArrayList ofPattern) => ofPattern.Cast<string[]>().SelectMany(f => f).OrderBy(f => f).ToArray();
 
-        ArrayList Run(Action<AdvancedDirectory> start, out int increases)
+        ArrayList Run(Action<AdvancedDirectory> start, out List<string> progress)
         {
             AdvancedDirectory directory = new AdvancedDirectory();
             ArrayList result = null;
-            int raised = 0;
+            List<string> folders = new List<string>();
             ManualResetEvent done = new ManualResetEvent(false);
-            directory.onIncreaseProgressBar += (file, count) => Interlocked.Increment(ref raised);
+            directory.onIncreaseProgressBar += (folder, count) => { if (count > 0) folders.Add(folder); };
             directory.onSearchComplete += files => { result = files; done.Set(); };
             start(directory);
             Assert.True(done.WaitOne(10000));
-            increases = raised;
+            progress = folders;
             return result;
         }
 
-        ArrayList Search(string path, out int increases) =>
-            Run(d => d.BeginSearch(path, patterns, ThreadPriority.Normal), out increases);
+        ArrayList Search(string path, out List<string> progress) =>
+            Run(d => d.BeginSearch(path, patterns, ThreadPriority.Normal), out progress);
 
         [Fact]
         public void SearchFindsEachPatternAtEveryLevel()
         {
-            ArrayList result = Search(root, out int increases);
+            ArrayList result = Search(root, out List<string> progress);
             Assert.Equal(new[] { P("a.txt"), P("sub/d.txt"), P("sub/e.txt") }, Files((ArrayList)result[0]));
             Assert.Equal(new[] { P("b.log"), P("sub/deep/f.log") }, Files((ArrayList)result[1]));
-            Assert.True(increases > 0);
+            Assert.Equal(new[] { root, root, P("sub"), P("sub/deep") }, progress);
 
-            ArrayList none = Search(P("missing"), out increases);
+            ArrayList none = Search(P("missing"), out progress);
             Assert.Equal(2, none.Count);
             Assert.Empty((ArrayList)none[0]);
             Assert.Empty((ArrayList)none[1]);
@@ -67,7 +68,7 @@ namespace Calletro.Valleno.Tests
         [Fact]
         public void DeleteFilesDeletesTheMatchingFilesOnly()
         {
-            Run(d => d.DeleteFiles(root, new ArrayList { "*.log" }), out int increases);
+            Run(d => d.DeleteFiles(root, new ArrayList { "*.log" }), out _);
             Assert.False(File.Exists(P("b.log")));
             Assert.False(File.Exists(P("sub/deep/f.log")));
             Assert.True(File.Exists(P("a.txt")));
@@ -77,7 +78,7 @@ namespace Calletro.Valleno.Tests
         [Fact]
         public void BrowsingWalksEveryFileAndWrapsAround()
         {
-            ArrayList result = Search(root, out int increases);
+            ArrayList result = Search(root, out _);
             AK_ArrayListOfArrayList browse = new AK_ArrayListOfArrayList(patterns, result);
             Assert.Equal(new[] { 3, 2 }, browse.FilesInPatterns);
             browse.AK_InitializeForNextAndpreviousFile();
@@ -105,7 +106,7 @@ namespace Calletro.Valleno.Tests
         [Fact]
         public void BrowsingNoFilesGivesNothing()
         {
-            AK_ArrayListOfArrayList browse = new AK_ArrayListOfArrayList(patterns, Search(P("missing"), out int increases));
+            AK_ArrayListOfArrayList browse = new AK_ArrayListOfArrayList(patterns, Search(P("missing"), out _));
             browse.AK_InitializeForNextAndpreviousFile();
             Assert.Equal("", browse.GetNextFile());
             Assert.Equal("", browse.GetPreviousFile());

@@ -172,7 +172,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
                                     DeleteFile(filesPath);
                                 else
                                     if (onIncrease != null)
-                                        onIncrease(searchPath, filesPath.Length);
+                                        onIncrease(myFolder, filesPath.Length);
                             }
                             catch
                             {
