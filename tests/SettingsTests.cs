@@ -1,10 +1,13 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Calletro.Valleno.DLL;
 using Calletro.Valleno.DLL.AK_AllSetting;
 using Calletro.Valleno.DLL.AK_AnswerRichBox;
+using Calletro.Valleno.DLL.AK_ExpectedPPryperty;
+using Calletro.Valleno.DLL.AK_FullEquationBox;
 using Calletro.Valleno.DLL.AK_MainTextBox;
 using ValroBex;
 using Xunit;
@@ -43,6 +46,29 @@ namespace Calletro.Valleno.Tests
         }
 
         static void Click(Form form, string button) => ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+
+        [Fact]
+        public void ClickingAPreviewShowsItsSettingsInTheGrid()
+        {
+            (string control, Type settings)[] previews =
+            {
+                ("label_ExpectedMessage", typeof(ExpectedPPryperty)), ("textBox1", typeof(MainTextBox)), ("textBox2", typeof(FullEquationBox)),
+                ("richTextBox1", typeof(RichBox_Property)), ("richTextBox2", typeof(AnswerRichBox)), ("label_OperatorPrecedence", typeof(Advanced_Property)),
+            };
+            MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (Form1 form = ShownForm())
+            {
+                PropertyGrid grid = (PropertyGrid)form.Controls.Find("propertyGrid1", true).Single();
+                Control Preview(string name) => form.Controls.Find(name, true).Single();
+                foreach (var preview in previews)
+                {
+                    onMouseDown.Invoke(Preview(preview.control), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    Assert.IsType(preview.settings, grid.SelectedObject);
+                    foreach (var other in previews)
+                        Assert.Equal(other.control == preview.control ? Color.Fuchsia : Color.White, Preview(other.control).Parent.BackColor);
+                }
+            }
+        }
 
         [Fact]
         public void SavedSettingsComeBackOnLoad()
