@@ -20,6 +20,7 @@ namespace Calletro.Valleno.Tests
             Assert.Equal("(2*3)+(4*5)", Mandatory("2*3+4*5"));
             Assert.Equal("1+2+3", Mandatory("1+2+3"));
             Assert.Equal("", Mandatory(""));
+            Assert.Equal("1+(2*3))", Mandatory("1+2*3)"));
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace Calletro.Valleno.DLL
         {
             int ValOpen = AK_TextAnalyze.Get_NumberOfChar(MyText, C_LeftParentheses);
             int ValClose = AK_TextAnalyze.Get_NumberOfChar(MyText, C_RightParentheses);
-            ExpectedPNumber = ValOpen - ValClose;
+            ExpectedPNumber = Math.Max(ValOpen - ValClose, 0);
             if (ExpectedPNumber > 0)
             {
                 for (int I = 0; I < ExpectedPNumber; I++)
