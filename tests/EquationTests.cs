@@ -94,8 +94,11 @@ namespace Calletro.Valleno.Tests
                 dismiss.Start();
                 Assert.Equal("(1+2)*3", review.TextReview("(1+2))*3"));
                 Assert.Single(boxes);
+                Assert.Equal("", review.ExpectedMessage);
+                // The innermost ")" goes as unexpected after "(", then each emptied pair goes whole.
+                Assert.Equal("(", review.TextReview("((()))"));
+                Assert.Equal("Expect )", review.ExpectedMessage);
             }
-            Assert.Equal("", review.ExpectedMessage);
         }
 
         [Fact]

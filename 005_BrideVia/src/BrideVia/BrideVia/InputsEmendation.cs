@@ -94,7 +94,7 @@ namespace Calletro.Valleno.DLL
             {
                 for (int I = 1; I < Text.Length; I++)
                 {
-                    if (Text[I-1] == LeftParentheses && Text[I] == RightParentheses) MessageBox.Show("A");
+                    if (Returned.Length > 0 && Returned[Returned.Length - 1] == LeftParentheses && Text[I] == RightParentheses) { MessageBox.Show("A"); Returned = Returned.Remove(Returned.Length - 1); }
                     else Returned += Text[I];
                 }
             }
