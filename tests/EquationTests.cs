@@ -117,6 +117,10 @@ namespace Calletro.Valleno.Tests
                 foreach (int i in new[] { 0, 1, 3, 4, 6, 9 })
                     AssertStyle(box, i, Color.Green, property.ElementsFont_AfterAnalyzing.Name, property.ElementsFont_AfterAnalyzing.Size);
 
+                box.Text = ")1";
+                ((ITorlaNo)new TorlaNo()).SetRichTextBox_ForeColor(box);
+                AssertStyle(box, 0, InitializeField.parenthesesColor[0], font.Name, font.Size);
+
                 box.Text = "12+3";
                 ((ITorlaNo)new TorlaNo()).SetRichTextBox_ForeColor(box);
                 box.Select(0, 3);

@@ -111,7 +111,7 @@ namespace Calletro.Valleno.DLL
 
                 pl[i].StartLocation = _From_SToB_PLocation[i, 0];
                 pl[i].EndLocation = _From_SToB_PLocation[i, 1];
-                pl[i].ColorLevel = level - 1;
+                pl[i].ColorLevel = System.Math.Max(level - 1, 0);
             }
 
             return pl;
