@@ -6,12 +6,12 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
 {
     #region Interop Structs
 
-    [StructLayout(LayoutKind.Sequential)]
+    // uType, then one union of pOleStr, uOffset (its low 32 bits) and cStr[260]: Size holds the whole union on 32 and 64 bits.
+    [StructLayout(LayoutKind.Sequential, Size = 272)]
     internal struct STRRET
     {
         public uint uType;
         public IntPtr pOleStr;
-        public IntPtr pStrOffset;
     }
 
     [StructLayout(LayoutKind.Sequential)]
