@@ -26,6 +26,10 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
         [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
         internal static extern IntPtr CreatePopupMenu();
 
+        /// <summary>Destroys a pop up menu that CreatePopupMenu made.</summary>
+        [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+        internal static extern bool DestroyMenu(IntPtr hMenu);
+
         /// <summary>
         /// This function displays a shortcut menu at the specified location
         /// and tracks the state of the items on the menu. The shortcut menu

@@ -201,7 +201,7 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
         Minimized           = 6,
 
         //Invisible
-        HideInterface       = 11
+        HideInterface       = 0
     }
     public enum AK_ContextMenuItems
     {
@@ -410,7 +410,9 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
 
                         icm3.InvokeCommand(ref cmi);
                     }
+                    JGDLL.DestroyMenu(iPopupMenu);
                 }
+                foreach (IntPtr pIDL in pIDLList) Marshal.FreeCoTaskMem(pIDL);
                 return true;
             }
             catch (Exception ex)
@@ -465,6 +467,7 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
                             }
                         }
                         //else(original path is not for a directory or file)
+                        else continue;
                     }
 
                     //[A] Get IShellFolder interface of Desktop (root of shell namespace).
@@ -482,6 +485,7 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
                     // Now bind the PIDL to an IShellFolder interface object
                     ParentFolder = null;
                     myShellFolder.BindToObject(ptrDesktopFolder, System.IntPtr.Zero, ref IID_ShellParentFolder, ref ParentFolder);
+                    Marshal.FreeCoTaskMem(ptrDesktopFolder);
 
                     //[C] Get PIDL of the folder.
                     //Parse the path/folder name to get relative PIDL.
