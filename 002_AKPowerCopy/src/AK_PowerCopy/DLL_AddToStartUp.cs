@@ -22,7 +22,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
                 if (addToStartUp)
                     rk.SetValue(applicationName, "\"" + Application.ExecutablePath + "\"");
                 else
-                    rk.DeleteValue(applicationName);
+                    rk.DeleteValue(applicationName, false);
 
                 rk.Close();
             }
@@ -39,6 +39,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
                 RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
 
                 object obj = rk.GetValue(GetApplicationNameWithoutExtension());
+                rk.Close();
 
                 if (obj == null)
                     return false;

@@ -254,6 +254,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
 
             int lengthOfFiles = filesCanNotDeleteing.Length;
 
+            AK_Release_DisableDeletetingFiles();
             streamReader_FileCanNotDeleteing = new StreamReader[lengthOfFiles];
 
             for (int i = 0; i < lengthOfFiles; i++)

@@ -105,7 +105,10 @@ namespace Calletro.Valleno.DLL.ValvoTo
             }            
 
             if (trimed_ArrayListConsistArrayListConsistStringArray.Count == 0)
+            {
                 isFoundFiles = false;
+                length = 0;
+            }
             else
             {
                 arrayListConsistArrayListConsistStringArray = trimed_ArrayListConsistArrayListConsistStringArray;
