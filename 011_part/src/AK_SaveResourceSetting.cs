@@ -188,6 +188,8 @@ namespace Calletro.Valleno.DLL.AK_AllSetting {
         /// </summary>
         private static bool Is_SaveResourceFile(string resourceKey, Object resourceObject, string resourceFileName) {
             try {
+                Directory.CreateDirectory(Path.GetDirectoryName(resourceFileName));
+
                 IResourceWriter resourceWriter = new ResourceWriter(resourceFileName);
 
                 resourceWriter.AddResource(resourceKey, resourceObject);
@@ -232,6 +234,9 @@ namespace Calletro.Valleno.DLL.AK_AllSetting {
                 }
 
             } catch {
+            } finally {
+                if (resourceReader != null)
+                    resourceReader.Close();
             }
 
             return false;
