@@ -27,8 +27,8 @@ namespace Calletro.Valleno.DLL.AK_Skins
                 form.FormBorderStyle = FormBorderStyle.None;
                 form.BackgroundImage = bitmap;
 
-                GraphicsPath gp = CalculateControlGraphicPath(bitmap);
-                form.Region = new Region(gp);
+                using (GraphicsPath gp = CalculateControlGraphicPath(bitmap))
+                    form.Region = new Region(gp);
             }
             else if (control is Button)
             {
@@ -38,8 +38,8 @@ namespace Calletro.Valleno.DLL.AK_Skins
                 button.Cursor = System.Windows.Forms.Cursors.Hand;
                 button.BackgroundImage = bitmap;
 
-                GraphicsPath gp = CalculateControlGraphicPath(bitmap);
-                button.Region = new Region(gp);
+                using (GraphicsPath gp = CalculateControlGraphicPath(bitmap))
+                    button.Region = new Region(gp);
 
             }
         }
