@@ -227,8 +227,6 @@ namespace Calletro.Valleno.DLL.AK_AllSetting {
 
                         resourceObject = enumerator.Value;
 
-                        resourceReader.Close();
-
                         return true;
                     }
                 }
