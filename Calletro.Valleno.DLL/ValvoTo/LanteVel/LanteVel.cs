@@ -194,10 +194,10 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
         //show item & focus at the same time
         ShowApplication     = 1,
 
-        //show 0f
+        //show without focus
         NotFocus            = 4,
 
-        //SHOWMINIMIZEDNOACTIVE
+        //SW_MINIMIZE
         Minimized           = 6,
 
         //Invisible
@@ -314,7 +314,7 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
         //
         // Summary:
         //     [in] Type: HWND Handle of the window that owns the shortcut menu.
-        internal IntPtr this_Handle;
+        internal IntPtr hwnd;
         //
         // Summary:
         //     [in] Type: LPCSTR Shortcut menu command's language-independent name as
@@ -357,13 +357,13 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
         /// Displays the Context Menu contents of one or more files and folders,
         /// allowing selection (validity is checked in the function).
         /// </summary>
-        /// <param name="this_Handle"> Accepted handle from WndProc </param>
+        /// <param name="hwnd"> Accepted handle from WndProc </param>
         /// <param name="myFilesPath"> Contain files and folders path</param>
         /// <param name="intX"> Input x position </param>
         /// <param name="intY"> Input Y position </param>
         /// <param name="icm3"> icontextMenu item </param>
         /// -------------------------------------------------------------------------        
-        public static bool AK_ShowContextMenu(IntPtr this_Handle, string[] myFilesPath, int intX, int intY, ref IContextMenu3 icm3, AK_ContextMenuItems ak_ContextMenuItems, AK_ApplicationState ak_ApplicationState)
+        public static bool AK_ShowContextMenu(IntPtr hwnd, string[] myFilesPath, int intX, int intY, ref IContextMenu3 icm3, AK_ContextMenuItems ak_ContextMenuItems, AK_ApplicationState ak_ApplicationState)
         {
             if (!AK_Signature.IsSuccessSignature)
                 return false;
@@ -372,12 +372,10 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
             {
                 if (myFilesPath == null || myFilesPath.Length == 0) return false;
                 //[A] Declare some basic variables    
-                const int MIN_SHELL_ID = 0x0001;
-                const int MAX_SHELL_ID = 0x7FFF;
                 IShellFolder psiFolder = null;
 
                 //[B] Create lists of PIDL’s for files.
-                IntPtr[] pIDLList = CreatePIDLList(this_Handle, myFilesPath, ref psiFolder);
+                IntPtr[] pIDLList = CreatePIDLList(hwnd, myFilesPath, ref psiFolder);
                 // looking at the items to find out where we want to show menu.
                 if (pIDLList.GetUpperBound(0) < 0) return false;
 
@@ -386,27 +384,27 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
                 IUnknown pcmunk = null;
                 REFIID IID_ContextMenu = new REFIID("000214E4-0000-0000-c000-000000000046");
                 // Finding the context menu
-                psiFolder.GetUIObjectOf(this_Handle, pIDLList.GetUpperBound(0) + 1, ref pIDLList[0], ref IID_ContextMenu, out rgfOut, ref pcmunk);
+                psiFolder.GetUIObjectOf(hwnd, pIDLList.GetUpperBound(0) + 1, ref pIDLList[0], ref IID_ContextMenu, out rgfOut, ref pcmunk);
                 icm3 = (IContextMenu3)pcmunk;
                 if (icm3 != null)
                 {
                     IntPtr iPopupMenu = JGDLL.CreatePopupMenu();
 
-                    icm3.QueryContextMenu(iPopupMenu, 0, MIN_SHELL_ID, MAX_SHELL_ID, (ushort)(ak_ContextMenuItems.GetHashCode() | JConst.CMF_CANRENAME));
+                    icm3.QueryContextMenu(iPopupMenu, 0, JConst.MIN_SHELL_ID, JConst.MAX_SHELL_ID, (ushort)((int)ak_ContextMenuItems | JConst.CMF_CANRENAME));
 
                     RECT myRect;
-                    int iCmd = JGDLL.TrackPopupMenu(iPopupMenu, JConst.TPM_LEFTALIGN | JConst.TPM_RETURNCMD, intX, intY, 0, this_Handle, out myRect);
+                    int iCmd = JGDLL.TrackPopupMenu(iPopupMenu, JConst.TPM_LEFTALIGN | JConst.TPM_RETURNCMD, intX, intY, 0, hwnd, out myRect);
 
                     if (iCmd != 0)
                     {
                         // Inovke the command
                         CMINVOKECOMMANDINFO cmi = new CMINVOKECOMMANDINFO();
                         cmi.cbSize = (uint)Marshal.SizeOf(cmi);
-                        cmi.this_Handle = this_Handle;
-                        cmi.lpVerb = (IntPtr)(Int32)(0xFFFF & (iCmd - 1));
+                        cmi.hwnd = hwnd;
+                        cmi.lpVerb = (IntPtr)(0xFFFF & (iCmd - JConst.MIN_SHELL_ID));
                         cmi.lpParameters = IntPtr.Zero;
                         cmi.lpDirectory = IntPtr.Zero;
-                        cmi.nShow = ak_ApplicationState.GetHashCode();
+                        cmi.nShow = (int)ak_ApplicationState;
 
                         icm3.InvokeCommand(ref cmi);
                     }
@@ -421,17 +419,17 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
             }            
         }//End AK_ShowContextMenu      
 
-        private static IntPtr[] CreatePIDLList(IntPtr this_Handle, string[] myFilesPath, ref IShellFolder ParentFolder)
+        private static IntPtr[] CreatePIDLList(IntPtr hwnd, string[] myFilesPath, ref IShellFolder ParentFolder)
         {
             System.IO.DirectoryInfo myDirectory;
             System.IO.FileInfo myFile;
-            int pch_Irrelevant = 0, pchEaten = 0;
+            int pch_Irrelevant = 0, attributes = 0;
             int i;
-            IntPtr ptrDesktopFolder;
+            IntPtr ptrPIDLParentFolder;
             IntPtr ptrPIDLFolder;
             IntPtr[] ptrPIDLList = new IntPtr[0];
-            // The GUID for IShellParentFolder. See Documentation.
-            REFIID IID_ShellParentFolder = new REFIID("000214E6-0000-0000-c000-000000000046");
+            // The GUID for IShellFolder. See Documentation.
+            REFIID IID_ShellFolder = new REFIID("000214E6-0000-0000-c000-000000000046");
             string filePath = "";
             string filePathRoot = "";
             string myCurrentFileName = "";
@@ -477,22 +475,22 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
                     //[B] Get IShellFolder interface of parent of the file/dirs.
                     //Parse the display name to get a PIDL for the folder.
                     pch_Irrelevant = 1;
-                    pchEaten = 0;
-                    ptrDesktopFolder = (IntPtr)0;
-                    myShellFolder.ParseDisplayName(this_Handle, IntPtr.Zero, filePathRoot, ref pch_Irrelevant, ref ptrDesktopFolder, ref pchEaten);
+                    attributes = 0;
+                    ptrPIDLParentFolder = IntPtr.Zero;
+                    myShellFolder.ParseDisplayName(hwnd, IntPtr.Zero, filePathRoot, ref pch_Irrelevant, ref ptrPIDLParentFolder, ref attributes);
 
 
                     // Now bind the PIDL to an IShellFolder interface object
                     ParentFolder = null;
-                    myShellFolder.BindToObject(ptrDesktopFolder, System.IntPtr.Zero, ref IID_ShellParentFolder, ref ParentFolder);
-                    Marshal.FreeCoTaskMem(ptrDesktopFolder);
+                    myShellFolder.BindToObject(ptrPIDLParentFolder, System.IntPtr.Zero, ref IID_ShellFolder, ref ParentFolder);
+                    Marshal.FreeCoTaskMem(ptrPIDLParentFolder);
 
                     //[C] Get PIDL of the folder.
                     //Parse the path/folder name to get relative PIDL.
                     pch_Irrelevant = 1;
-                    pchEaten = 0;
-                    ptrPIDLFolder = (IntPtr)0;
-                    ParentFolder.ParseDisplayName(this_Handle, IntPtr.Zero, myCurrentFileName, ref pch_Irrelevant, ref ptrPIDLFolder, ref pchEaten);
+                    attributes = 0;
+                    ptrPIDLFolder = IntPtr.Zero;
+                    ParentFolder.ParseDisplayName(hwnd, IntPtr.Zero, myCurrentFileName, ref pch_Irrelevant, ref ptrPIDLFolder, ref attributes);
 
                     AddItemToPIDLList(ref ptrPIDLList, ptrPIDLFolder);
                 }
@@ -515,16 +513,16 @@ namespace Calletro.Valleno.DLL.ValvoTo.LanteVel
             }
             int i;
             int t = ipList.GetUpperBound(0) + 1;
-            IntPtr[] xxx = new IntPtr[t];
+            IntPtr[] oldList = new IntPtr[t];
             for (i = 0; i < t; i++)
             {
-                xxx[i] = ipList[i];
+                oldList[i] = ipList[i];
             }
 
             ipList = new IntPtr[t + 1];
             for (i = 0; i < ipList.GetUpperBound(0); i++)
             {
-                ipList[i] = xxx[i];
+                ipList[i] = oldList[i];
             }
             ipList[i] = ipNew;
 
