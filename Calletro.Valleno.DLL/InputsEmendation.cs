@@ -8,20 +8,20 @@ namespace Calletro.Valleno.DLL
 {   
     public class InputsEmendation : InitializeField, IInputsEmendation
     {
-        private Test test;
+        private Characters characters;
         private Parentheses parentheses;
 
         public InputsEmendation()
         {
-            test = new Test();
+            characters = new Characters();
              parentheses = new Parentheses();
         }
 
         string IInputsEmendation.TextReview(string T)
         {
-            T = test.Get_CharImportant(T, CA_Important);
-            T = test.Get_WithoutLastIrrationalChar(T, CA_Arithmetic, AK_Array.Append(C_RightParentheses, CA_Arithmetic));
-            T = test.Get_WithoutLastIrrationalChar(T, new char[] { C_LeftParentheses }, AK_Array.Append(C_RightParentheses, AK_Array.Remove(CA_Arithmetic, TypeElementMarks)));
+            T = characters.Get_CharImportant(T, CA_Important);
+            T = characters.Get_WithoutLastIrrationalChar(T, CA_Arithmetic, AK_Array.Append(C_RightParentheses, CA_Arithmetic));
+            T = characters.Get_WithoutLastIrrationalChar(T, new char[] { C_LeftParentheses }, AK_Array.Append(C_RightParentheses, AK_Array.Remove(CA_Arithmetic, TypeElementMarks)));
             T = parentheses.Get_WithIdealParentheses(T);
 
             return T;
@@ -36,7 +36,7 @@ namespace Calletro.Valleno.DLL
         }
     }
 
-    internal class Test : InitializeField
+    internal class Characters : InitializeField
     {
         internal string Get_CharImportant(string T, char[] CA_Important)
         {
@@ -78,11 +78,9 @@ namespace Calletro.Valleno.DLL
 
         internal string Get_WithIdealParentheses(string Text)
         {
-            char c_LeftParentheses = C_LeftParentheses;
-            char c_RightParentheses = C_RightParentheses;
-            Text = get_WithoutBlankParentheses(Text, c_LeftParentheses, c_RightParentheses);
-            Text = get_WithCorrectParenthesesNumber(Text, c_LeftParentheses, c_RightParentheses);
-            Text = AddMaltipicationMark_Automaticly(Text, c_LeftParentheses, c_RightParentheses);
+            Text = get_WithoutBlankParentheses(Text, C_LeftParentheses, C_RightParentheses);
+            Text = get_WithCorrectParenthesesNumber(Text, C_LeftParentheses, C_RightParentheses);
+            Text = AddMaltipicationMark_Automaticly(Text, C_LeftParentheses, C_RightParentheses);
             return Text;
         }
 
