@@ -54,7 +54,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
             string strFileListTerm = strFileList + '\0';
             fileop.hwnd = hwnd;
             fileop.wFunc = (int)FileOps.FO_DELETE;
-            fileop.pFrom = strFileListTerm + null;
+            fileop.pFrom = strFileListTerm;
             fileop.fFlags = (int)FileOps.FOF_ALLOWUNDO | (int)FileOps.FOF_SIMPLEPROGRESS;
             errorcode = SHFileOperation(ref fileop);
 

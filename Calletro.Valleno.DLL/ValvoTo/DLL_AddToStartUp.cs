@@ -57,8 +57,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
 
         private static string GetApplicationNameWithoutExtension()
         {
-            string applicationName = Path.GetFileNameWithoutExtension(Application.ExecutablePath);
-            return applicationName;
+            return Path.GetFileNameWithoutExtension(Application.ExecutablePath);
         }
 
     }

@@ -163,9 +163,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
 
             string[] returnFile = (string[])tempArrayList[indexOfStringArray];
 
-            string result = returnFile[indexOfFilePath];
-
-            return result;
+            return returnFile[indexOfFilePath];
         }
         
         public string GetPreviousFile()
@@ -180,18 +178,15 @@ namespace Calletro.Valleno.DLL.ValvoTo
                 if (indexOfStringArray == 0)
                     if (indexOfPattern == 0)
                     {
-                        int temp1 = arrayListConsistArrayListConsistStringArray.Count - 1;
-                        indexOfPattern = temp1;
+                        indexOfPattern = arrayListConsistArrayListConsistStringArray.Count - 1;
 
                         ArrayList tempArrayList1 = (ArrayList)arrayListConsistArrayListConsistStringArray[indexOfPattern];
 
-                        int temp2 = tempArrayList1.Count - 1;
-                        indexOfStringArray = temp2;
+                        indexOfStringArray = tempArrayList1.Count - 1;
 
                         string[] returnFile1 = (string[])tempArrayList1[indexOfStringArray];
 
-                        int temp3 = returnFile1.Length - 1;
-                        indexOfFilePath = temp3;
+                        indexOfFilePath = returnFile1.Length - 1;
                     }
                     else
                     {
@@ -199,13 +194,11 @@ namespace Calletro.Valleno.DLL.ValvoTo
 
                         ArrayList tempArrayList1 = (ArrayList)arrayListConsistArrayListConsistStringArray[indexOfPattern];
 
-                        int temp2 = tempArrayList1.Count - 1;
-                        indexOfStringArray = temp2;
+                        indexOfStringArray = tempArrayList1.Count - 1;
 
                         string[] returnFile1 = (string[])tempArrayList1[indexOfStringArray];
 
-                        int temp3 = returnFile1.Length - 1;
-                        indexOfFilePath = temp3;
+                        indexOfFilePath = returnFile1.Length - 1;
                     }
                 else
                 {
@@ -215,8 +208,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
 
                     string[] returnFile1 = (string[])tempArrayList[indexOfStringArray];
 
-                    int temp3 = returnFile1.Length - 1;
-                    indexOfFilePath = temp3;
+                    indexOfFilePath = returnFile1.Length - 1;
                 }
             else
                 indexOfFilePath--;
@@ -225,9 +217,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
 
             string[] returnFile = (string[])tempArrayList2[indexOfStringArray];
 
-            string result = returnFile[indexOfFilePath];
-
-            return result;
+            return returnFile[indexOfFilePath];
         }
         
         public int GetCurrentIndex()
@@ -245,10 +235,7 @@ namespace Calletro.Valleno.DLL.ValvoTo
                         string[] filesPath = (string[])tempArrayList[j];
 
                         if (j != indexOfStringArray)
-                        {
-                            int lengthOfiFilesPath = filesPath.Length;
-                            indexOfCurrentFile += lengthOfiFilesPath;
-                        }
+                            indexOfCurrentFile += filesPath.Length;
                         else
                             indexOfCurrentFile += indexOfFilePath;
                     }
