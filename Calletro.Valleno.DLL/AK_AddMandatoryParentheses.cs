@@ -13,8 +13,7 @@ namespace Calletro.Valleno.DLL
         }
         void UpdateOperatorPrecedence()
         {
-            Advanced_Property Ap = new Advanced_Property();
-            operatorPrecedence = Ap.Operator_Precedence;
+            operatorPrecedence = new Advanced_Property().Operator_Precedence;
         }
 
         internal string AddMandatoryParentheses(string Block)

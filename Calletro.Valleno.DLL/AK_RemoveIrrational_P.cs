@@ -16,7 +16,6 @@ namespace Calletro.Valleno.DLL
         }
         private bool Is_SuperfluousParenthesis(ref string MyText)
         {
-            const bool YES = true;
             int[,] PLocation = ak_GetFromSmallerToBigger.Get_FromSmallerToBigger_PLocation(MyText);
             int NumRows = PLocation.GetLength(0);
             for (int i = 0; i < NumRows; i++)
@@ -31,7 +30,7 @@ namespace Calletro.Valleno.DLL
                             PLocation[i + 1, 0], PLocation[i + 1, 1] + 1);
                         string substrings_Without_P = AK_TextAnalyze.RemoveFristAndLastChar(substring);
                         MyText = MyText.Replace(substring, substrings_Without_P);
-                        return YES;
+                        return true;
                     }
                 }
             }

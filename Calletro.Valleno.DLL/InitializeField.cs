@@ -23,9 +23,7 @@ namespace Calletro.Valleno.DLL {
 
 
         public static void ResetToDefault() {
-            Advanced_Property.OperatorPrecedenceDetails[] operatorPrecedenceDetails = new Advanced_Property.OperatorPrecedenceDetails[] { new Advanced_Property.OperatorPrecedenceDetails(new char[] { '*', '/' }, true), new Advanced_Property.OperatorPrecedenceDetails(new char[] { '+', '-' }, true) };
-
-            AK_InitializeOperatorPrecedence.operatorPrecedenceDetails = operatorPrecedenceDetails;
+            AK_InitializeOperatorPrecedence.operatorPrecedenceDetails = new Advanced_Property.OperatorPrecedenceDetails[] { new Advanced_Property.OperatorPrecedenceDetails(new char[] { '*', '/' }, true), new Advanced_Property.OperatorPrecedenceDetails(new char[] { '+', '-' }, true) };
         }
 
     }

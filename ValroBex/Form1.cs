@@ -14,8 +14,8 @@ namespace ValroBex
 {
     public partial class Form1 : Form
     {
-        string answer_Equation = string.Format("(2*3)= 6\n(1+(2*3))= 7\n\n");
-        string answer_Result = string.Format("Answer:\n(1+(2*3))= 7\n\tTotal= 7");
+        string answer_Equation = "(2*3)= 6\n(1+(2*3))= 7\n\n";
+        string answer_Result = "Answer:\n(1+(2*3))= 7\n\tTotal= 7";
         public Form1()
         {
             InitializeComponent();
@@ -97,18 +97,15 @@ namespace ValroBex
                     this.PanelDown = Containers[i];
                     if (Containers[i] == panel_ExpectedMessage)
                     {
-                        ExpectedPPryperty ExpectedPPryperty = new ExpectedPPryperty();
-                        this.propertyGrid1.SelectedObject = ExpectedPPryperty;
+                        this.propertyGrid1.SelectedObject = new ExpectedPPryperty();
                     }
                     else if (Containers[i] == panel_TextBox1)
                     {
-                        MainTextBox MainTextBox = new MainTextBox();
-                        this.propertyGrid1.SelectedObject = MainTextBox;
+                        this.propertyGrid1.SelectedObject = new MainTextBox();
                     }
                     else if (Containers[i] == panel_FullEquationBox)
                     {
-                        FullEquationBox FullEquationBox = new FullEquationBox();
-                        this.propertyGrid1.SelectedObject = FullEquationBox;
+                        this.propertyGrid1.SelectedObject = new FullEquationBox();
                     }
                     else if (Containers[i] == panel_EquationWithColorBox)
                     {
@@ -116,17 +113,15 @@ namespace ValroBex
                     }
                     else if (Containers[i] == panel_AnswerBox)
                     {
-                        AnswerRichBox AnswerRichBox = new AnswerRichBox();
-                        this.propertyGrid1.SelectedObject = AnswerRichBox;
+                        this.propertyGrid1.SelectedObject = new AnswerRichBox();
                     }
                     else if (Containers[i] == panel_OperatorPrecedence)
                     {
-                        Advanced_Property Advanced_Property = new Advanced_Property();
-                        this.propertyGrid1.SelectedObject = Advanced_Property;
+                        this.propertyGrid1.SelectedObject = new Advanced_Property();
                     }
                     else
                     {
-                        this.propertyGrid1.SelectedObject = null; ;
+                        this.propertyGrid1.SelectedObject = null;
                         MessageBox.Show("This option not enable for mor information contact Sam Sample Programmer www.samplesoft.example");
                     }
                 }
